@@ -180,15 +180,13 @@ namespace grid2
             // Value is in pixels; the callers multiply scroll steps by the cell size.
             _viewableRect.X += value;
 
-            // The right edge is clamped first and then returns, so a grid narrower than the view
-            // ends with a negative X.
+            // The right edge is clamped first, then the zero floor, so a grid narrower than the
+            // view stays at X zero.
             if( _viewableRect.X + _viewableRect.Width > _xNum * _cellSize )
             {
                 _viewableRect.X = _xNum * _cellSize - _viewableRect.Width;
-                return;
             }
 
-            // Runs only when the right edge did not overflow.
             if( _viewableRect.X < 0)
             {
                 _viewableRect.X = 0;
@@ -205,11 +203,9 @@ namespace grid2
             // floor.
             _viewableRect.Y += value;
 
-            // If the grid is shorter than the view, this sets Y to a negative value and returns.
             if (_viewableRect.Y + _viewableRect.Height > _yNum * _cellSize)
             {
                 _viewableRect.Y = _yNum * _cellSize - _viewableRect.Height;
-                return;
             }
 
             if (_viewableRect.Y < 0)
