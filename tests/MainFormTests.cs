@@ -38,17 +38,8 @@ public class MainFormTests
 
             // hint grids draw numbers
             Ui.Key(f._columnHint, Keys.D8);
-            Assert.Contains(Color.Black.ToArgb(), Pixels(Ui.Paint(f._columnHint), 1, 1, 19, 19));
+            Assert.Contains(Color.Black.ToArgb(), Ui.Pixels(Ui.Paint(f._columnHint), 1, 1, 19, 19));
         }
-    }
-
-    static System.Collections.Generic.List<int> Pixels(Bitmap b, int x0, int y0, int x1, int y1)
-    {
-        System.Collections.Generic.List<int> l = new System.Collections.Generic.List<int>();
-        for (int x = x0; x < x1; x++)
-            for (int y = y0; y < y1; y++)
-                l.Add(b.GetPixel(x, y).ToArgb());
-        return l;
     }
 
     [Fact]

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
@@ -34,6 +35,20 @@ static class Ui
             Call(c, "OnPaint", new PaintEventArgs(g, c.ClientRectangle));
         }
         return bmp;
+    }
+
+    // the colours of a painted area, x0..x1 by y0..y1
+    public static List<int> Pixels(Bitmap b, int x0, int y0, int x1, int y1)
+    {
+        List<int> l = new List<int>();
+        for (int x = x0; x < x1; x++)
+        {
+            for (int y = y0; y < y1; y++)
+            {
+                l.Add(b.GetPixel(x, y).ToArgb());
+            }
+        }
+        return l;
     }
 
     public static grid2.CellsManager Data(grid2.CustomGrid grid)
