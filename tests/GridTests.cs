@@ -40,6 +40,13 @@ public class GridTests
             Bitmap b = Ui.Paint(grid);
             Assert.True(Ui.Is(Color.Black, b.GetPixel(5, 15)));
             Assert.True(Ui.Is(Color.White, b.GetPixel(15, 15)));
+
+            // a click in the control beyond the last row and column selects nothing
+            grid.Size = new Size(100, 100);
+            Ui.Click(grid, 80, 80);
+            Ui.Key(grid, Keys.V);
+            Assert.Equal(new Point(0, 1), Ui.Selection(grid));
+            Assert.Equal((DrawingCellStateType.PICTURE, DrawingCellValueType.EMPTY), Ui.Cell(grid, 0, 1));
         }
     }
 

@@ -287,9 +287,12 @@ namespace grid2
         {
             if (e.Button == MouseButtons.Left)
             {
-                // The click has to be inside the grid; otherwise the computed index can lie beyond
-                // the last cell.
+                // A click in the control area beyond the last row or column selects nothing.
                 Point cellIndex = ConvertDispToCellIndex(e.X, e.Y);
+                if (cellIndex.X >= _csManager.XNum || cellIndex.Y >= _csManager.YNum)
+                {
+                    return;
+                }
 
                 _csManager.SetSelectingCell(cellIndex.X, cellIndex.Y);
                 Redraw();

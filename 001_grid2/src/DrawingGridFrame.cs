@@ -42,6 +42,8 @@ namespace grid2
             int i;
             Point from = new Point();            
             Point to = new Point();
+            Pen pen = new Pen(brush);
+            Pen pen2 = new Pen(brush2);
 
             // Uses <= so there is a closing line on the right edge: XNum cells need XNum + 1
             // lines.
@@ -56,12 +58,11 @@ namespace grid2
                 // mark groups of five cells.
                 if (i % 5 == 0)
                 {                    
-                    // A new Pen is created for each line and never disposed.
-                    g.DrawLine(new Pen(brush2),from,to);
+                    g.DrawLine(pen2,from,to);
                 }
                 else
                 {                    
-                    g.DrawLine(new Pen(brush), from, to);
+                    g.DrawLine(pen, from, to);
                 }
 
 
@@ -76,17 +77,19 @@ namespace grid2
 
                 // Each horizontal line is drawn once here and again below; for the fifth lines the
                 // dark pass goes on top.
-                g.DrawLine(new Pen(brush), from, to);
+                g.DrawLine(pen, from, to);
 
                 if (i % 5 == 0)
                 {                    
-                    g.DrawLine(new Pen(brush2), from, to);
+                    g.DrawLine(pen2, from, to);
                 }
                 else
                 {                    
-                    g.DrawLine(new Pen(brush), from, to);
+                    g.DrawLine(pen, from, to);
                 }
             }
+            pen.Dispose();
+            pen2.Dispose();
         }
     }
 }

@@ -105,13 +105,13 @@ namespace grid2
                 return;
             }
 
-            // The Graphics object is not disposed here.
             Graphics g = Graphics.FromImage(_offScreen);
 
             foreach(IDrawingGrid obj in _drawingGridRoot)
             {
                 obj.Draw(g, csManager);
             }
+            g.Dispose();
         }
 
         /// <summary>
@@ -144,6 +144,7 @@ namespace grid2
                     }
                 }
             }
+            g.Dispose();
         }
 
         /// <summary>
