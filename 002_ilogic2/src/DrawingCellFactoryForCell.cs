@@ -13,7 +13,7 @@ namespace ilogic2
 		{
 			List<grid2.IDrawingCell> l = new List<grid2.IDrawingCell>();
 
-			// Bit 1 is not checked here, so style 6 enables both strings and pictures.
+			// CLEAR is not checked here, so STRING | PICTURE enables both strings and pictures.
 			AddDrawString( l, style );
 			AddDrawPicture( l, style );
 
@@ -23,7 +23,7 @@ namespace ilogic2
 		private void AddDrawString( List<grid2.IDrawingCell> list, int style )
 		{
 			// 文字を描画
-			if ( ( style & 2 ) == 2 ) {
+			if ( ( style & grid2.DrawingCellStateType.STRING ) == grid2.DrawingCellStateType.STRING ) {
 				list.Add( new grid2.DrawingCellString() );
 			}
 		}
@@ -31,7 +31,7 @@ namespace ilogic2
 		private void AddDrawPicture( List<grid2.IDrawingCell> list, int style )
 		{
 			// 図形を描画
-			if ( ( style & 4 ) == 4 ) {
+			if ( ( style & grid2.DrawingCellStateType.PICTURE ) == grid2.DrawingCellStateType.PICTURE ) {
 				// One bit adds both the square and the cross drawers.
 				list.Add( new grid2.DrawingCellSquare() );
 				list.Add( new grid2.DrawingCellCross() );

@@ -29,35 +29,35 @@ namespace ilogic2
 			// Each bit of style enables one layer: 1 background, 2 vertical band, 4 horizontal
 			// band, 8 frame, 16 selected cell. For example, style 25 gives background, frame and
 			// selected cell.
-			if ( ( style & 1 ) == 1 ) {
+			if ( ( style & grid2.DrawingGridType.BACKGROUND ) == grid2.DrawingGridType.BACKGROUND ) {
 				list.Add( new grid2.DrawingGridBackground() );
 			}
 		}
 
 		private void AddSelectedVerticalBand( List<grid2.IDrawingGrid> list, int style )
 		{
-			if ( ( style & 2 ) == 2 ) {
+			if ( ( style & grid2.DrawingGridType.SELECTED_VERTICAL_BAND ) == grid2.DrawingGridType.SELECTED_VERTICAL_BAND ) {
 				list.Add( new grid2.DrawingGridSelectedVerticalBand() );
 			}
 		}
 
 		private void AddSelectedHorizontalBand( List<grid2.IDrawingGrid> list, int style )
 		{
-			if ( ( style & 4 ) == 4 ) {
+			if ( ( style & grid2.DrawingGridType.SELECTED_HORIZONTAL_BAND ) == grid2.DrawingGridType.SELECTED_HORIZONTAL_BAND ) {
 				list.Add( new grid2.DrawingGridSelectedHorizontalBand() );
 			}
 		}
 
 		private void AddFrame( List<grid2.IDrawingGrid> list, int style )
 		{
-			if ( ( style & 8 ) == 8 ) {
+			if ( ( style & grid2.DrawingGridType.FRAME ) == grid2.DrawingGridType.FRAME ) {
 				list.Add( new grid2.DrawingGridFrame() );
 			}
 		}
 		
 		private void AddSelectedCell( List<grid2.IDrawingGrid> list, int style )
 		{
-			if ( ( style & 16 ) == 16 ) {
+			if ( ( style & grid2.DrawingGridType.SELECTED_CELL ) == grid2.DrawingGridType.SELECTED_CELL ) {
 				list.Add( new grid2.DrawingGridSelectedCell() );
 			}
 		}
