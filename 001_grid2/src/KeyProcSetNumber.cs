@@ -56,15 +56,15 @@ namespace grid2
             int retVal = 0;              
 
             //テンキー処理
-            if ((int)Keys.D0 <= ((int)keyCode) && ((int)keyCode) <= (int)Keys.D9)
+            if (Keys.D0 <= keyCode && keyCode <= Keys.D9)
             {
-                retVal = (int)keyCode - (int)Keys.D0;
+                retVal = keyCode - Keys.D0;
             }
 
             //データパッドからの数値も実装
-            if ((int)Keys.NumPad0 <= ((int)keyCode) && ((int)keyCode) <= (int)Keys.NumPad9)
+            if (Keys.NumPad0 <= keyCode && keyCode <= Keys.NumPad9)
             {
-                retVal = (int)keyCode - (int)Keys.NumPad0;
+                retVal = keyCode - Keys.NumPad0;
             }
 
             // max = 10^(digit-1). With digit 3, max is 100, so digits are appended only while the
