@@ -53,18 +53,18 @@ namespace grid2
             _controler.SetStateSelectingCell(DrawingCellStateType.STRING);
 
             // A key that is not a digit adds zero, so it shifts the value one place left.
-            int retVal = 0;              
+            int keyNumber = 0;              
 
             //テンキー処理
             if (Keys.D0 <= keyCode && keyCode <= Keys.D9)
             {
-                retVal = keyCode - Keys.D0;
+                keyNumber = keyCode - Keys.D0;
             }
 
             //データパッドからの数値も実装
             if (Keys.NumPad0 <= keyCode && keyCode <= Keys.NumPad9)
             {
-                retVal = keyCode - Keys.NumPad0;
+                keyNumber = keyCode - Keys.NumPad0;
             }
 
             // max = 10^(digit-1). With digit 3, max is 100, so digits are appended only while the
@@ -84,7 +84,7 @@ namespace grid2
             }
             else
             {
-                _controler.SetValueSelectingCell(_controler.GetValueSelectingCell() * 10 + retVal);
+                _controler.SetValueSelectingCell(_controler.GetValueSelectingCell() * 10 + keyNumber);
         
                 _callback.Notifing = false;
                 _callback.Redrawing = true;

@@ -14,29 +14,28 @@ namespace ilogic2
 		public override void Create( grid2.IControlGridData controler )
 		{
 			// Delete, BackSpace で消去
-			grid2.KeyProc p0 = new grid2.KeyProcSetClear( controler );
-			// Both keys share one clear handler instance; the handler presumably does not need to
-			// know which of the two was pressed.
-			_keyMap.Add( Keys.Delete, p0 );
-			_keyMap.Add( Keys.Back, p0 );
+			grid2.KeyProc clear = new grid2.KeyProcSetClear( controler );
+			// Both keys share one clear handler instance; it clears the cell whichever was pressed.
+			_keyMap.Add( Keys.Delete, clear );
+			_keyMap.Add( Keys.Back, clear );
 
 			// 数値入力
-			grid2.KeyProcSetNumber p1 = new grid2.KeyProcSetNumber( controler );
+			grid2.KeyProcSetNumber number = new grid2.KeyProcSetNumber( controler );
 			// Keys.D0 to Keys.D9 are consecutive enum values, so the loop adds all ten digit keys;
 			// the numpad loop below relies on the same ordering.
 			for ( Keys k = Keys.D0 ; k <= Keys.D9 ; k++ ) {
-				_keyMap.Add( k, p1 );
+				_keyMap.Add( k, number );
 			}
 			for ( Keys k = Keys.NumPad0 ; k <= Keys.NumPad9 ; k++ ) {
-				_keyMap.Add( k, p1 );
+				_keyMap.Add( k, number );
 			}
 
 			// カーソル移動
-			grid2.KeyProcMove p2 = new grid2.KeyProcMove( controler );
-			_keyMap.Add( Keys.Up, p2 );
-			_keyMap.Add( Keys.Down, p2 );
-			_keyMap.Add( Keys.Left, p2 );
-			_keyMap.Add( Keys.Right, p2 );
+			grid2.KeyProcMove move = new grid2.KeyProcMove( controler );
+			_keyMap.Add( Keys.Up, move );
+			_keyMap.Add( Keys.Down, move );
+			_keyMap.Add( Keys.Left, move );
+			_keyMap.Add( Keys.Right, move );
 		}
 	}
 
@@ -50,11 +49,11 @@ namespace ilogic2
 			_keyMap.Add( Keys.V, new grid2.KeyProcSetCross( controler ) );
 
 			// カーソル移動
-			grid2.KeyProcMove p2 = new grid2.KeyProcMove( controler );
-			_keyMap.Add( Keys.Up, p2 );
-			_keyMap.Add( Keys.Down, p2 );
-			_keyMap.Add( Keys.Left, p2 );
-			_keyMap.Add( Keys.Right, p2 );
+			grid2.KeyProcMove move = new grid2.KeyProcMove( controler );
+			_keyMap.Add( Keys.Up, move );
+			_keyMap.Add( Keys.Down, move );
+			_keyMap.Add( Keys.Left, move );
+			_keyMap.Add( Keys.Right, move );
 		}
 	}
 }
