@@ -24,10 +24,9 @@ namespace grid2
             if (((info.State & DrawingCellStateType.PICTURE) == DrawingCellStateType.PICTURE) &&
                 ((info.Value & DrawingCellValueType.SQUARE) == DrawingCellValueType.SQUARE))
             {
-                Rectangle rc;
                 // The +2 offset and -3 shrink keep the fill inside the one-pixel frame. Example: a
                 // 20-pixel cell gives a 17-pixel square starting 2 pixels in.
-                rc = new Rectangle(
+                Rectangle rc = new Rectangle(
                     info.CellRect.X + 2,
                     info.CellRect.Y + 2,
                     info.CellRect.Width - 3,

@@ -49,13 +49,11 @@ namespace grid2
         {
             // The one-pixel insets keep the band inside the frame lines; a cell size of 20 gives a
             // band 19 pixels tall starting at y + 1.
-            Rectangle rc = new Rectangle(
+            return new Rectangle(
                 1,
                 gridinfo.SelectingCellY * gridinfo.CellSize + 1,     
                 gridinfo.CellSize * gridinfo.XNum - 1,
                 gridinfo.CellSize - 1);
-
-            return rc;
         }
 
     }

@@ -47,13 +47,11 @@ namespace grid2
         {
             // Same one-pixel insets as the horizontal band: x + 1 and width CellSize - 1, so the
             // frame lines stay visible.
-            Rectangle rc = new Rectangle(
+            return new Rectangle(
                 gridinfo.SelectingCellX * gridinfo.CellSize + 1,
                 1,
                 gridinfo.CellSize - 1,
                 gridinfo.CellSize * gridinfo.YNum - 1);
-
-            return rc;
         }
     }
 }
