@@ -75,10 +75,6 @@ namespace grid2
                 to.X = gridinfo.XNum * gridinfo.CellSize;
                 to.Y = i * gridinfo.CellSize;
 
-                // Each horizontal line is drawn once here and again below; for the fifth lines the
-                // dark pass goes on top.
-                g.DrawLine(pen, from, to);
-
                 if (i % 5 == 0)
                 {                    
                     g.DrawLine(pen2, from, to);
